@@ -219,7 +219,7 @@ namespace CYNERIA
 				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "新建铁路设计", "AddMenuNRail ");
 				popMenuItem.HelpString = "新建单线或双线铁路设计";
 				popMenu.AddSeparator(popMenu.Count + 1);
-				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "改建铁路设计", "AddMenuERail ");
+				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "改建铁路设计", "ER_AddMenuERail ");
 				popMenuItem.HelpString = "既有铁路拟合、改建和增建二线设计";
 				popMenu.AddSeparator(popMenu.Count + 1);
 				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "道路改移设计", "AddMenuRoad ");
@@ -253,7 +253,7 @@ namespace CYNERIA
 		public void AddRibbonSysSelMenu()
 		{
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
-			int index = HasRibbon("系统选择");
+			int index = HasRibbon("RAIL_SELECT");
 			if (index == -1)
 			{
 				RibbonTab tab = new RibbonTab();

@@ -46,7 +46,13 @@ namespace CYNERIA
         //Ribbon图标初始化加载
         void ComponentManager_ItemInitialized(object sender, RibbonItemEventArgs e)
         {
-            
+            // The ribbon was made after the plug-in loaded: add the picker to it once.
+            if (ComponentManager.Ribbon != null)
+            {
+                ComponentManager.ItemInitialized -= new EventHandler<RibbonItemEventArgs>(ComponentManager_ItemInitialized);
+                CmdGroupRail cmdGroup = new CmdGroupRail();
+                cmdGroup.AddSYSMenu();
+            }
         }
 
         //加载SYS 变量检测事件
