@@ -64,7 +64,6 @@ namespace Autodesk.Windows
 
     public enum RibbonItemSize
     {
-        Standard,
         Large
     }
 
