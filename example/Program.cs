@@ -28,13 +28,14 @@ namespace Example
             for (; next < args.Length; next++)
             {
                 string arg = args[next];
+                int equals = arg.IndexOf('=');
                 if (arg == "--ribbon")
                 {
                     RibbonServices.CreateRibbonPaletteSet();
                 }
-                else if (arg.Contains("="))
+                else if (equals >= 0)
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(arg.Substring(0, arg.IndexOf('=')), arg.Substring(arg.IndexOf('=') + 1));
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(arg.Substring(0, equals), arg.Substring(equals + 1));
                 }
                 else
                 {
