@@ -400,7 +400,7 @@ namespace CYNERIA
 				popMenuItem.HelpString = "以表格控件方式编辑断链表";
 				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "插入断链", "adddl");
 				popMenuItem.HelpString = "拾取动态实体增加一断链";
-				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "删除断链", "adddl ");
+				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "删除断链", "deldl ");
 				popMenuItem.HelpString = "拾取动态实体删除一断链";
 				popMenu.AddSeparator(popMenu.Count + 1);
 				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "平面入库", "NSAVEPM ");
@@ -1048,7 +1048,7 @@ namespace CYNERIA
 				popMenuItem.HelpString = "实体转换";
 				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "插入交点", "JCADDJD ");
 				popMenuItem.HelpString = "插入交点";
-				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "删除交点", "JCDELDL ");
+				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "删除交点", "JCDELJD ");
 				popMenuItem.HelpString = "删除交点";
 				popMenuItem = popMenu.AddMenuItem(popMenu.Count + 1, "删除夹直线", "DeleteJZX ");
 				popMenuItem.HelpString = "删除夹直线";
@@ -2477,7 +2477,7 @@ namespace CYNERIA
 			addRibbonButton("录入查询", @"Road\G05录入查询.PNG", "INJD", ref ribPanelSource);
 			addRibbonButton("实体转换", @"Road\G06实体转换.PNG", "ZXYTOXL", ref ribPanelSource);
 			addRibbonButton("插入交点", @"Road\G07插入交点.PNG", "JCADDJD", ref ribPanelSource);
-			addRibbonButton("删除交点", @"Road\G08删除交点.PNG", "JCDELDL", ref ribPanelSource);
+			addRibbonButton("删除交点", @"Road\G08删除交点.PNG", "JCDELJD", ref ribPanelSource);
 			addRibbonButton("删除夹直线", @"Road\G09删除夹直线.PNG", "DeleteJZX", ref ribPanelSource);
 			addRibbonButton("编辑断链表", @"Road\G10编辑断链表.PNG", "JCDLB", ref ribPanelSource);
 			addRibbonButton("插入断链", @"Road\G11插入断链.PNG", "JCADDDL", ref ribPanelSource);
