@@ -1636,10 +1636,9 @@ namespace CYNERIA
 			RemoveRibbonSecZone();
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
 			//IsNew:检测菜单对应的索引号，等于-1没有创建过，不等于-1已创建过，直接显示该菜单
-			int IsNew = -1;
 			// The lookup is by Id. An existing tab, even one hidden by RemoveRibbonNRail, is only
 			// re-enabled and made visible, not rebuilt.
-			IsNew = HasRibbon("RAIL_ID_NEW_1");
+			int IsNew = HasRibbon("RAIL_ID_NEW_1");
 			if (IsNew == -1)
 			{
 				RibbonTab tab = new RibbonTab();
@@ -1927,8 +1926,7 @@ namespace CYNERIA
 			RemoveRibbonSecZone();
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
 			//IsNew:检测菜单对应的索引号，等于-1没有创建过，不等于-1已创建过，直接显示该菜单
-			int IsNew = -1;
-			IsNew = HasRibbon("RAIL_ID_EXIST_1");
+			int IsNew = HasRibbon("RAIL_ID_EXIST_1");
 			if (IsNew == -1)
 			{
 				RibbonTab tab = new RibbonTab();
@@ -2300,8 +2298,7 @@ namespace CYNERIA
 			RemoveRibbonSecZone();
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
 			//IsNew:检测菜单对应的索引号，等于-1没有创建过，不等于-1已创建过，直接显示该菜单
-			int IsNew = -1;
-			IsNew = HasRibbon("ROAD_ID_1");
+			int IsNew = HasRibbon("ROAD_ID_1");
 			if (IsNew == -1)
 			{
 				RibbonTab tab = new RibbonTab();
@@ -2591,8 +2588,7 @@ namespace CYNERIA
 			RemoveRibbonOpDraw();
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
 			//IsNew:检测菜单对应的索引号，等于-1没有创建过，不等于-1已创建过，直接显示该菜单
-			int IsNew = -1;
-			IsNew = HasRibbon("FENCE_ID_1");
+			int IsNew = HasRibbon("FENCE_ID_1");
 			if (IsNew == -1)
 			{
 				RibbonTab tab = new RibbonTab();
@@ -2754,10 +2750,9 @@ namespace CYNERIA
 			RemoveRibbonOpDraw();
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
 			//IsNew:检测菜单对应的索引号，等于-1没有创建过，不等于-1已创建过，直接显示该菜单
-			int IsNew = -1;
 			// Uses the FENCE_ID_ prefix but a separate Id, so RemoveRibbonFence does not touch
 			// this tab.
-			IsNew = HasRibbon("FENCE_ID_4");
+			int IsNew = HasRibbon("FENCE_ID_4");
 			if (IsNew == -1)
 			{
 				RibbonTab tab = new RibbonTab();
@@ -2832,8 +2827,7 @@ namespace CYNERIA
 			RemoveRibbonSecZone();
 			var RibbonControl = RibbonServices.RibbonPaletteSet.RibbonControl;
 			//IsNew:检测菜单对应的索引号，等于-1没有创建过，不等于-1已创建过，直接显示该菜单
-			int IsNew = -1;
-			IsNew = HasRibbon("OpDraw_ID_1");
+			int IsNew = HasRibbon("OpDraw_ID_1");
 			if (IsNew == -1)
 			{
 				RibbonTab tab = new RibbonTab();
