@@ -167,20 +167,20 @@ namespace CYNERIA
 			// "ER_PMDX " → "ER_PMDX" → "ER_PMDX ".
 			cmdText = cmdText.Trim();
 			imgName = imgName.ToUpper();
-			RibbonButton pasteData = new RibbonButton();
-			pasteData.Text = text;
-			pasteData.ShowText = true;
-			pasteData.Size = RibbonItemSize.Large;
-			pasteData.Orientation = System.Windows.Controls.Orientation.Vertical;
+			RibbonButton button = new RibbonButton();
+			button.Text = text;
+			button.ShowText = true;
+			button.Size = RibbonItemSize.Large;
+			button.Orientation = System.Windows.Controls.Orientation.Vertical;
 			// Upper-casing imgName matches the upper-cased keys. Because the key is a plain string
 			// concatenation, imgName must use "\" and no leading slash.
-			pasteData.Image = allImages[imgPath + imgName];
-			pasteData.LargeImage = pasteData.Image;
-			pasteData.Width = 96;
-			pasteData.Height = 64;
-			pasteData.CommandParameter = cmdText + " ";
-			pasteData.CommandHandler = new AdskCommandHandler();
-			ribPanelSource.Items.Add(pasteData);
+			button.Image = allImages[imgPath + imgName];
+			button.LargeImage = button.Image;
+			button.Width = 96;
+			button.Height = 64;
+			button.CommandParameter = cmdText + " ";
+			button.CommandHandler = new AdskCommandHandler();
+			ribPanelSource.Items.Add(button);
 		}
 		#endregion
 		//系统选择菜单命令
